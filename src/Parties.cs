@@ -21,8 +21,8 @@ namespace PartyManager
         public static int gType;
         private Form glogin;
 
-        private PartyOrder gPo = new PartyOrder();
-        private PartyQuery gPq = new PartyQuery();
+        private PartyOrder gPo;
+        private PartyQuery gPq;
         
         /// <summary>
         /// The login form passed in is hidden here and closed when this window closes.
@@ -32,9 +32,8 @@ namespace PartyManager
             InitializeComponent();
             this.glogin = lg;
             this.glogin.Hide();
-            // The UI culture is set before InitShow so resource strings read there come in the
-            // chosen language. gPo and gPq are built by field initializers, which run before this
-            // body, so they are created under the culture in effect earlier.
+            // The UI culture is set before gPo, gPq and InitShow are built so resource strings read
+            // there come in the chosen language.
             gType = GetLang();
             if (gType == 1) //english
             {
@@ -44,6 +43,8 @@ namespace PartyManager
             {
                 Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("zh-TW");
             }
+            gPo = new PartyOrder();
+            gPq = new PartyQuery();
             InitShow();
         }
      

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Data.Odbc;
+using System.Data.Odbc;
 
 
 namespace PartyManager
