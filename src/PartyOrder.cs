@@ -353,9 +353,8 @@ namespace PartyManager
                 MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // The loop walks backwards because each Remove shrinks SelectedRows. For example,
-                // with 3 rows selected it removes index 2, then 1, then 0, so the lower indexes
-                // stay valid.
+                // The grid keeps its rows while the loop runs, so SelectedRows stays valid, and the
+                // list is reloaded once afterwards.
                 for (int i = dataGridView1.SelectedRows.Count - 1; i >= 0; i--)
                 {
 
@@ -370,9 +369,8 @@ namespace PartyManager
                     // Delete only marks the row with status -1, so it stays in the parties table.
                     string wstrQuery = "update parties set status=-1 where party_id=" + dataGridView1.SelectedRows[i].Cells[0].Value;
                     AgileDb.getTableFromSql(wstrQuery);
-                    // Removing the grid row directly avoids a full reload on every iteration.
-                    dataGridView1.Rows.Remove(dataGridView1.SelectedRows[i]);
                 }
+                this.InitData();
             }
             this.ActiveControl = this.dataGridView1;
         }
@@ -400,8 +398,8 @@ namespace PartyManager
                     // Cancelling marks status 2, which is separate from the -1 that delete writes.
                     string wstrQuery = "update parties set status=2 where party_id=" + dataGridView1.SelectedRows[i].Cells[0].Value;
                     AgileDb.getTableFromSql(wstrQuery);
-                    dataGridView1.Rows.Remove(dataGridView1.SelectedRows[i]);
                 }
+                this.InitData();
             }
             this.ActiveControl = this.dataGridView1;
         }

@@ -169,17 +169,15 @@ namespace PartyManager
             }
             if (MessageBox.Show(PartyManager.Properties.Resources.str_sure_del, PartyManager.Properties.Resources.login_note, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                // Walks from the last selected row down, because removing a row shrinks
-                // SelectedRows and counting upward would skip rows or run past the end. Each row
-                // is deleted in the database before it leaves the grid, and the grid is not
-                // reloaded afterwards.
+                // Each selected row is deleted in the database, and the grid is reloaded once
+                // afterwards, so SelectedRows stays valid while the loop runs.
                 for (int i = dataGridView1.SelectedRows.Count - 1; i >= 0; i--)
                 {
                     string sql = "delete from party_default_remark where remark_id=";
                     sql += dataGridView1.SelectedRows[i].Cells[0].Value.ToString();
                     AgileDb.getTableFromSql(sql);
-                    dataGridView1.Rows.Remove(dataGridView1.SelectedRows[i]);
                 }
+                InitData();
             }
             this.ActiveControl = dataGridView1;
         }

@@ -97,7 +97,9 @@ namespace PartyManager.Tests
                     f.DialogResult = DialogResult.Cancel;
                     return;
                 }
-                next.Dequeue()(f);
+                // Run outside the tick, so a message box that the handler opens is answered too.
+                Action<Form> handler = next.Dequeue();
+                f.BeginInvoke((Action)(() => handler(f)));
             };
             timer.Start();
             try
