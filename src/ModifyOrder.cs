@@ -178,7 +178,7 @@ namespace PartyManager
             {
                 // The edited columns come first, in the same order for the insert and the update.
                 List<object> values = new List<object> { textBox_name.Text, dateTimePicker_arrive.Value, textBox_tablestr.Text,
-                    (int)numericUpDown_tablenum.Value, numericUpDown_preamount.Value, textBox_cusname.Text, textBox_custel.Text,
+                    (int)ShownValue(numericUpDown_tablenum), ShownValue(numericUpDown_preamount), textBox_cusname.Text, textBox_custel.Text,
                     comboBox_saleemp.SelectedValue, textBox_remark.Text };
                 string sql;
                 if (gMode == 1)
@@ -203,6 +203,20 @@ namespace PartyManager
                     MessageBoxIcon.Warning);
             }
             this.Close();
+        }
+
+        /// <summary>
+        /// The number the box shows. Mono's NumericUpDown can leave Value behind the text when a
+        /// single keystroke follows a value set by the program.
+        /// </summary>
+        private static decimal ShownValue(NumericUpDown box)
+        {
+            decimal shown;
+            if (!decimal.TryParse(box.Text, out shown))
+            {
+                return box.Value;
+            }
+            return Math.Max(box.Minimum, Math.Min(box.Maximum, Math.Round(shown, box.DecimalPlaces)));
         }
 
         private void button_cancel_Click(object sender, EventArgs e)

@@ -29,8 +29,9 @@ namespace PartyManager.Tests
             {
                 Get<TextBox>(f, "textBox_name").Text = "Wedding";
                 Get<TextBox>(f, "textBox_tablestr").Text = "A1,A2";
-                Get<NumericUpDown>(f, "numericUpDown_tablenum").Value = 2;
-                Get<NumericUpDown>(f, "numericUpDown_preamount").Value = 12.5m;
+                // Typed into the boxes, as a user does.
+                Get<NumericUpDown>(f, "numericUpDown_tablenum").Controls.OfType<TextBox>().Single().Text = "2";
+                Get<NumericUpDown>(f, "numericUpDown_preamount").Controls.OfType<TextBox>().Single().Text = "12.5";
                 Get<TextBox>(f, "textBox_cusname").Text = "Chen";
                 Get<TextBox>(f, "textBox_custel").Text = "0922";
                 Get<ComboBox>(f, "comboBox_saleemp").SelectedValue = "clerk";
