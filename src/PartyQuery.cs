@@ -126,6 +126,7 @@ namespace PartyManager
             ViewReport vr = new ViewReport();
             vr.SetShow(dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[0].Value.ToString());
             vr.ShowDialog();
+            vr.Dispose();
         }
     }
 }

@@ -25,6 +25,11 @@ namespace PartyManager
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                rd.Close();
+                rd.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -46,9 +46,10 @@ namespace PartyManager.Tests
             Assert.Equal("", shown);
 
             File.WriteAllText(report, text);
+            object note = null;
             try
             {
-                Answer(() => Click(pq, "button_print"), v => { shown = Get<Control>(v, "crystalReportViewer1").Text; v.Close(); });
+                Answer(() => Click(pq, "button_print"), v => { shown = Get<Control>(v, "crystalReportViewer1").Text; note = Get<object>(v, "rd"); v.Close(); });
             }
             finally
             {
@@ -60,6 +61,8 @@ namespace PartyManager.Tests
             Assert.Contains(": 5", shown);
             Assert.Contains(": admin", shown);
             Assert.DoesNotContain("{?", shown);
+            // Closing the note window lets go of the report document.
+            Assert.Equal("", note.ToString());
         }
     }
 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : IDisposable
     {
         private string text;
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();
@@ -27,6 +27,18 @@ namespace CrystalDecisions.CrystalReports.Engine
                 throw new ArgumentException("The report has no parameter field " + name);
             }
             values[name] = val;
+        }
+
+        /// <summary>Lets go of the loaded report; the document then shows nothing.</summary>
+        public void Close()
+        {
+            text = null;
+            values.Clear();
+        }
+
+        public void Dispose()
+        {
+            Close();
         }
 
         /// <summary>The report's text with every parameter field that has a value filled in.</summary>
