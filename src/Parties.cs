@@ -151,6 +151,7 @@ namespace PartyManager
         {
             RemarkManage rm = new RemarkManage();
             rm.ShowDialog();
+            rm.Dispose();
         }
 
         private void button_history_Click(object sender, EventArgs e)
@@ -165,6 +166,7 @@ namespace PartyManager
         {
             MsgTemplate mt = new MsgTemplate();
             mt.ShowDialog();
+            mt.Dispose();
         }
         
         private void menu1_MouseEnter(object sender, EventArgs e)

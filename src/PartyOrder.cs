@@ -156,9 +156,12 @@ namespace PartyManager
             catch (Exception ee)
             {
                 ee.GetBaseException();
+                MessageBox.Show(PartyManager.Properties.Resources.global_db_error,
+                    PartyManager.Properties.Resources.login_note,
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning);
             }
-            // Focus moves to the grid even when loading failed, because the catch above shows
-            // nothing.
+            // Focus moves to the grid even when loading failed.
             this.ActiveControl = dataGridView1;
             // Level "1" keeps only Edit, and level "2" loses Delete and Cancel. Any other value
             // keeps every button.
