@@ -103,18 +103,18 @@ namespace PartyManager
             pb2.Click += button_history_Click;
             menu3.Click += button_msgTemp_Click;
             pb3.Click += button_msgTemp_Click;
-            menu4.Click += button_ramark_Click;
-            pb4.Click += button_ramark_Click;
+            menu4.Click += button_remark_Click;
+            pb4.Click += button_remark_Click;
             // Hover enters are wired on the picture boxes and leaves on panels menu2 to menu4.
             // parties_MouseEnter on the form and the tile strip clears any leftover hover,
             // including menu1's.
-            pb1.MouseEnter += menu1_MouseEnter;
-            pb2.MouseEnter += menu1_MouseEnter;
-            pb3.MouseEnter += menu1_MouseEnter;
-            pb4.MouseEnter += menu1_MouseEnter;
-            menu2.MouseLeave += menu1_MouseLeave;
-            menu3.MouseLeave += menu1_MouseLeave;
-            menu4.MouseLeave += menu1_MouseLeave;
+            pb1.MouseEnter += menu_MouseEnter;
+            pb2.MouseEnter += menu_MouseEnter;
+            pb3.MouseEnter += menu_MouseEnter;
+            pb4.MouseEnter += menu_MouseEnter;
+            menu2.MouseLeave += menu_MouseLeave;
+            menu3.MouseLeave += menu_MouseLeave;
+            menu4.MouseLeave += menu_MouseLeave;
             // itemSelected must be set before Select, which clears the previous tile's background.
             itemSelected = menu1;
             Select(menu1);
@@ -147,7 +147,7 @@ namespace PartyManager
             gPo.InitData();
         }
 
-        private void button_ramark_Click(object sender, EventArgs e)
+        private void button_remark_Click(object sender, EventArgs e)
         {
             RemarkManage rm = new RemarkManage();
             rm.ShowDialog();
@@ -169,7 +169,7 @@ namespace PartyManager
             mt.Dispose();
         }
         
-        private void menu1_MouseEnter(object sender, EventArgs e)
+        private void menu_MouseEnter(object sender, EventArgs e)
         {
             // Only an exact Panel sender is used as the tile. Any other sender is a picture box,
             // so its parent panel is highlighted.
@@ -193,7 +193,7 @@ namespace PartyManager
             par.BackgroundImageLayout = ImageLayout.Stretch;
         }
 
-        private void menu1_MouseLeave(object sender, EventArgs e)
+        private void menu_MouseLeave(object sender, EventArgs e)
         {
             Panel p = sender as Panel;
             if (p == itemSelected)

@@ -35,15 +35,15 @@ namespace PartyManager.Tests
             Assert.True(Get<PartyOrder>(main, "gPo").Visible);
             Assert.False(Get<PartyQuery>(main, "gPq").Visible);
 
-            Call(main, "menu1_MouseEnter", Get<PictureBox>(main, "pb3"), EventArgs.Empty);
+            Call(main, "menu_MouseEnter", Get<PictureBox>(main, "pb3"), EventArgs.Empty);
             Assert.NotNull(Get<Panel>(main, "menu3").BackgroundImage);
-            Call(main, "menu1_MouseLeave", Get<Panel>(main, "menu3"), EventArgs.Empty);
+            Call(main, "menu_MouseLeave", Get<Panel>(main, "menu3"), EventArgs.Empty);
             Assert.Null(Get<Panel>(main, "menu3").BackgroundImage);
 
             Type opened = null;
             Answer(() => Click(main, "button_msgTemp"), f => { opened = f.GetType(); f.Close(); });
             Assert.Equal(typeof(MsgTemplate), opened);
-            Answer(() => Click(main, "button_ramark"), f => { opened = f.GetType(); f.Close(); });
+            Answer(() => Click(main, "button_remark"), f => { opened = f.GetType(); f.Close(); });
             Assert.Equal(typeof(RemarkManage), opened);
         }
 
