@@ -69,7 +69,7 @@ namespace PartyManager
                 sql = sql + ")";
 
                 DataSet myds = new DataSet();
-                OdbcDataAdapter MyCommand;
+                OdbcDataAdapter myAdapter;
                 OdbcConnection myconn;
 
                 myds.Tables.Add("result");
@@ -86,9 +86,9 @@ namespace PartyManager
                     OdbcParameter pContent = new OdbcParameter();
                     pContent.Value = addremark.gRemarkContent;
                     cmd.Parameters.Add(pContent);
-                    MyCommand = new OdbcDataAdapter(cmd);
+                    myAdapter = new OdbcDataAdapter(cmd);
                     // Fill runs the insert, and the result table is not read.
-                    MyCommand.Fill(myds, "result");
+                    myAdapter.Fill(myds, "result");
                 }
                 catch (Exception err)
                 {
@@ -114,13 +114,13 @@ namespace PartyManager
             // The grid is not rebound in between, so both refer to the same row.
             int _row = dataGridView1.CurrentCell.RowIndex;
 
-            AddRemark addvip = new AddRemark();
-            addvip.SetShow(dataGridView1.Rows[_row].Cells[1].Value.ToString(), dataGridView1.Rows[_row].Cells[2].Value.ToString());
+            AddRemark addremark = new AddRemark();
+            addremark.SetShow(dataGridView1.Rows[_row].Cells[1].Value.ToString(), dataGridView1.Rows[_row].Cells[2].Value.ToString());
 
-            addvip.ShowDialog();
-            if (addvip.gIsOk)
+            addremark.ShowDialog();
+            if (addremark.gIsOk)
             {
-                string _vid = dataGridView1.Rows[_row].Cells[0].Value.ToString();
+                string _rid = dataGridView1.Rows[_row].Cells[0].Value.ToString();
 
                 string sql = "update party_default_remark";
                 sql = sql + " set ";
@@ -128,7 +128,7 @@ namespace PartyManager
                 sql = sql + ", remark_content=?";
                 // As in the insert, title and content are positional parameters in this order, and
                 // only the id is concatenated.
-                sql = sql + " where remark_id=" + _vid;
+                sql = sql + " where remark_id=" + _rid;
 
                 DataSet myds = new DataSet();
 
@@ -138,14 +138,14 @@ namespace PartyManager
                     OdbcConnection myconn = AgileDb.getConn();
                     OdbcCommand cmd = new OdbcCommand(sql, myconn);
                     OdbcParameter pTitle = new OdbcParameter();
-                    pTitle.Value = addvip.gRemarkTitle;
+                    pTitle.Value = addremark.gRemarkTitle;
                     cmd.Parameters.Add(pTitle);
                     OdbcParameter pContent = new OdbcParameter();
-                    pContent.Value = addvip.gRemarkContent;
+                    pContent.Value = addremark.gRemarkContent;
                     cmd.Parameters.Add(pContent);
-                    OdbcDataAdapter MyCommand = new OdbcDataAdapter(cmd);
+                    OdbcDataAdapter myAdapter = new OdbcDataAdapter(cmd);
 
-                    MyCommand.Fill(myds, "result");
+                    myAdapter.Fill(myds, "result");
 
                 }
                 catch (Exception err)
